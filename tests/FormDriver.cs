@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using GravityFX_Plugin_Tool;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -30,9 +29,8 @@ namespace GravityFX_Plugin_Tool.Tests{
 			return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 		}
 
-		public string Text(string name, string text){
+		public void Text(string name, string text){
 			Get<Control>(name).Text = text;
-			return text;
 		}
 
 		public void Check(string name){
