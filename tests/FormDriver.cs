@@ -57,8 +57,11 @@ namespace GravityFX_Plugin_Tool.Tests{
 				}
 			};
 			timer.Start();
-			Get<Button>(name).PerformClick();
-			timer.Stop();
+			try{
+				Get<Button>(name).PerformClick();
+			}finally{
+				timer.Stop();
+			}
 			return captions;
 		}
 
