@@ -664,7 +664,13 @@ namespace GravityFX_Plugin_Tool{
 			}
 
 			// Without the append flag, an existing plugin with the same name is replaced.
-			StreamWriter sw = new StreamWriter(PluginPath);
+			StreamWriter sw = null;
+			try{
+				sw = new StreamWriter(PluginPath);
+			}catch{
+				MessageBox.Show("Couldn't create the plugin script " + PluginPath + " in the GravityFX Plugins folder. The plugin was not created.", "GravityFX Plugin Tool Error Box");
+				return;
+			}
 			sw.WriteLine("# This is a Plugin for GravityFX, made with the GravityFX Plugin Tool");
 			sw.WriteLine("");
 			if(GravTorpedo.Checked){
@@ -765,7 +771,11 @@ namespace GravityFX_Plugin_Tool{
 				sr.Close();
 
 				StreamWriter sw = null;
-				sw = new StreamWriter(PluginPath);
+				try{
+					sw = new StreamWriter(PluginPath);
+				}catch{
+					MessageBox.Show("Couldn't write the NotToBeAffectedShips.py script, contained in the GravityFX Plugins folder. Ship was not removed from the NotToBeAffected ships list.", "GravityFX Plugin Tool Error Box");
+				}
 				if(sw != null){
 					foreach(string ln in NewList){
 						sw.WriteLine(ln);

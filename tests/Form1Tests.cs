@@ -156,10 +156,16 @@ namespace GravityFX_Plugin_Tool.Tests{
 
 				d.Check("removeNTBAship");
 				d.Text("ShipScript", "Galaxy");
+				using(new FileStream(Path.Combine(d.Plugins, "NotToBeAffectedShips.py"), FileMode.Open, FileAccess.Read, FileShare.Read)){
+					Assert.Equal(new[] { ErrorBox }, d.Click("SaveButton"));
+				}
 				File.Delete(Path.Combine(d.Plugins, "NotToBeAffectedShips.py"));
 				Assert.Equal(new[] { ErrorBox }, d.Click("SaveButton"));
 				d.Check("NotToBeAffected");
 				Directory.Delete(d.Plugins);
+				Assert.Equal(new[] { ErrorBox }, d.Click("SaveButton"));
+				d.Check("GravTorpedo");
+				d.Text("TorpModule", "GravPhoton");
 				Assert.Equal(new[] { ErrorBox }, d.Click("SaveButton"));
 			}
 		}
