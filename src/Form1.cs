@@ -209,7 +209,7 @@ namespace GravityFX_Plugin_Tool{
 			this.radioBySecs.TabIndex = 1;
 			this.radioBySecs.Text = "By Seconds:";
 			this.radioBySecs.UseVisualStyleBackColor = true;
-			this.radioBySecs.CheckedChanged += new System.EventHandler(this.radioButton6_CheckedChanged);
+			this.radioBySecs.CheckedChanged += new System.EventHandler(this.radioBySecs_CheckedChanged);
 			// 
 			// radioEndless
 			// 
@@ -225,7 +225,7 @@ namespace GravityFX_Plugin_Tool{
 			this.radioEndless.TabStop = true;
 			this.radioEndless.Text = "Endless";
 			this.radioEndless.UseVisualStyleBackColor = true;
-			this.radioEndless.CheckedChanged += new System.EventHandler(this.radioButton5_CheckedChanged);
+			this.radioEndless.CheckedChanged += new System.EventHandler(this.radioEndless_CheckedChanged);
 			// 
 			// SetPluginType
 			// 
@@ -253,7 +253,7 @@ namespace GravityFX_Plugin_Tool{
 			this.NotToBeAffected.TabStop = true;
 			this.NotToBeAffected.Text = "Not To Be Affected (SHIP)";
 			this.NotToBeAffected.UseVisualStyleBackColor = true;
-			this.NotToBeAffected.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
+			this.NotToBeAffected.CheckedChanged += new System.EventHandler(this.NotToBeAffected_CheckedChanged);
 			// 
 			// AntiGravTorpedo
 			// 
@@ -268,7 +268,7 @@ namespace GravityFX_Plugin_Tool{
 			this.AntiGravTorpedo.TabStop = true;
 			this.AntiGravTorpedo.Text = "Anti Gravity Well (TORPEDO)";
 			this.AntiGravTorpedo.UseVisualStyleBackColor = true;
-			this.AntiGravTorpedo.CheckedChanged += new System.EventHandler(this.radioButton10_CheckedChanged);
+			this.AntiGravTorpedo.CheckedChanged += new System.EventHandler(this.AntiGravTorpedo_CheckedChanged);
 			// 
 			// GravTorpedo
 			// 
@@ -283,7 +283,7 @@ namespace GravityFX_Plugin_Tool{
 			this.GravTorpedo.TabStop = true;
 			this.GravTorpedo.Text = "Gravity Well (TORPEDO)";
 			this.GravTorpedo.UseVisualStyleBackColor = true;
-			this.GravTorpedo.CheckedChanged += new System.EventHandler(this.radioButton9_CheckedChanged);
+			this.GravTorpedo.CheckedChanged += new System.EventHandler(this.GravTorpedo_CheckedChanged);
 			// 
 			// SetSoundDelay
 			// 
@@ -556,13 +556,13 @@ namespace GravityFX_Plugin_Tool{
 		#endregion
 		//EVENT METHODS
 		#region Events
-		private void radioButton5_CheckedChanged(object sender, EventArgs e){
+		private void radioEndless_CheckedChanged(object sender, EventArgs e){
 			// CheckedChanged fires on both check and uncheck, and this handler ignores which. The
 			// opposite case relies on radioBySecs' handler.
 			LifetimeSecs.Enabled = false;
 		}
 
-		private void radioButton6_CheckedChanged(object sender, EventArgs e){
+		private void radioBySecs_CheckedChanged(object sender, EventArgs e){
 			LifetimeSecs.Enabled = true;
 		}
 
@@ -578,7 +578,7 @@ namespace GravityFX_Plugin_Tool{
 		/// <summary>
 		/// Both torpedo types enable the same groups, and the ship script box is switched off.
 		/// </summary>
-		private void radioButton9_CheckedChanged(object sender, EventArgs e){
+		private void GravTorpedo_CheckedChanged(object sender, EventArgs e){
 			SetLifetime.Enabled = true;
 			SetColor.Enabled = true;
 			SetSoundDelay.Enabled = true;
@@ -588,7 +588,7 @@ namespace GravityFX_Plugin_Tool{
 			SaveButton.Text = "Create Plugin";
 		}
 
-		private void radioButton10_CheckedChanged(object sender, EventArgs e){
+		private void AntiGravTorpedo_CheckedChanged(object sender, EventArgs e){
 			SetLifetime.Enabled = true;
 			SetColor.Enabled = true;
 			SetSoundDelay.Enabled = true;
@@ -601,7 +601,7 @@ namespace GravityFX_Plugin_Tool{
 		/// <summary>
 		/// The ship modes need only the ship script name, so all torpedo settings are disabled.
 		/// </summary>
-		private void radioButton11_CheckedChanged(object sender, EventArgs e){
+		private void NotToBeAffected_CheckedChanged(object sender, EventArgs e){
 			SetLifetime.Enabled = false;
 			SetColor.Enabled = false;
 			SetSoundDelay.Enabled = false;
