@@ -733,8 +733,7 @@ namespace GravityFX_Plugin_Tool{
 				// leaves two entries. The remove path deletes all of them.
 				sw = new StreamWriter(PluginPath, true);
 			}catch{
-				string ErrMsg = "Couldn't open the NotToBeAffectedShips.py script, contained in the GravityFX Plugins folder. Ship was not added to the NotToBeAffected ships list.";
-				MessageBox.Show(ErrMsg, "GravityFX Plugin Tool Error Box");
+				MessageBox.Show("Couldn't open the NotToBeAffectedShips.py script, contained in the GravityFX Plugins folder. Ship was not added to the NotToBeAffected ships list.", "GravityFX Plugin Tool Error Box");
 			}
 			if(sw != null){
 				// The name is written verbatim inside Python double quotes.
@@ -752,8 +751,7 @@ namespace GravityFX_Plugin_Tool{
 			try{
 				sr = new StreamReader(PluginPath);
 			}catch{
-				string ErrMsg = "Couldn't open the NotToBeAffectedShips.py script, contained in the GravityFX Plugins folder. Ship was not added to the NotToBeAffected ships list.";
-				MessageBox.Show(ErrMsg, "GravityFX Plugin Tool Error Box");
+				MessageBox.Show("Couldn't open the NotToBeAffectedShips.py script, contained in the GravityFX Plugins folder. Ship was not added to the NotToBeAffected ships list.", "GravityFX Plugin Tool Error Box");
 			}
 			if(sr != null){
 				// Only lines that match this text exactly, as AddNotToBeAffectedShip writes them,
@@ -790,8 +788,7 @@ namespace GravityFX_Plugin_Tool{
 			// If the key or value is missing, GetValue returns the "" default or null, and
 			// Convert.ToString turns null into "". Callers therefore always get a string, possibly
 			// empty.
-			string BCdir = Convert.ToString(Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Activision\Star Trek: Bridge Commander\V1.1","INSTALLPATH",""));
-			return BCdir;
+			return Convert.ToString(Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Activision\Star Trek: Bridge Commander\V1.1","INSTALLPATH",""));
 		}
 
 		/// <summary>
